@@ -45,12 +45,12 @@ namespace PracticaI_ProgramacionIII_Nornerel_Brivara
         
         /// <summary>
         /// Returns the name of the first person holding the lowest age; needs cantidad of at least
-        /// 1, since it starts from the last entry.
+        /// 1, since it starts from the first entry.
         /// </summary>
         static string menor (Persona[] personas, int cantidad)
         {
-            string MenosObj = personas[cantidad - 1].Nombre;
-            int MenorProv = personas[cantidad - 1].Edad;
+            string MenosObj = personas[0].Nombre;
+            int MenorProv = personas[0].Edad;
             // Strict less-than keeps the earliest of equal ages, e.g. ages 30, 20, 20 give the
             // first 20.
             for (int i = 0; i < cantidad; i++)

@@ -56,6 +56,7 @@ namespace PracticaI_ProgramacionIII_Nornerel_Brivara.Tests
         public void NombraALaPrimeraPersonaMenor()
         {
             Assert.Contains("Nombre de la Persona Menor Beto", Corrida.Value);
+            Assert.Contains("Nombre de la Persona Menor Ana", Ejecutar("3\nCarla\n30\nAna\n20\nBeto\n20\nx0\nxx"));
         }
 
         [Fact]
