@@ -44,11 +44,15 @@ namespace PracticaI_ProgramacionIII_Nornerel_Brivara
         }
         
         /// <summary>
-        /// Returns the name of the first person holding the lowest age; needs cantidad of at least
-        /// 1, since it starts from the first entry.
+        /// Returns the name of the first person holding the lowest age, starting from the first
+        /// entry; with no one entered it returns an empty name.
         /// </summary>
         static string menor (Persona[] personas, int cantidad)
         {
+            if (cantidad == 0)
+            {
+                return "";
+            }
             string MenosObj = personas[0].Nombre;
             int MenorProv = personas[0].Edad;
             // Strict less-than keeps the earliest of equal ages, e.g. ages 30, 20, 20 give the

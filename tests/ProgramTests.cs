@@ -57,6 +57,7 @@ namespace PracticaI_ProgramacionIII_Nornerel_Brivara.Tests
         {
             Assert.Contains("Nombre de la Persona Menor Beto", Corrida.Value);
             Assert.Contains("Nombre de la Persona Menor Ana", Ejecutar("3\nCarla\n30\nAna\n20\nBeto\n20\nx0\nxx"));
+            Assert.Contains("Nombre de la Persona Menor ", Ejecutar("0\nx0\nxx"));
         }
 
         [Fact]
