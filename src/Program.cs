@@ -53,7 +53,7 @@ namespace PracticaI_ProgramacionIII_Nornerel_Brivara
             {
                 return "";
             }
-            string MenosObj = personas[0].Nombre;
+            string NombreDelMenor = personas[0].Nombre;
             int MenorProv = personas[0].Edad;
             // Strict less-than keeps the earliest of equal ages, e.g. ages 30, 20, 20 give the
             // first 20.
@@ -62,10 +62,10 @@ namespace PracticaI_ProgramacionIII_Nornerel_Brivara
                 if (personas[i].Edad < MenorProv)
                 {
                     MenorProv = personas[i].Edad;
-                    MenosObj = personas[i].Nombre;
+                    NombreDelMenor = personas[i].Nombre;
                 }
             }
-            return MenosObj;
+            return NombreDelMenor;
         }
         /// <summary>
         /// Bubble sort by age, in place on the shared array, so later steps see this order; equal
